@@ -138,6 +138,9 @@ namespace TreeEditor
 			RefreshClassList();
 			RefreshClassEditor();
 			RefreshColumnEditor();
+			RefreshClassDropDown(searchClassCombo);
+			RefreshClassDropDown(selNodeClass);
+			RefreshClassDropDown(childClass);
 		}
 		
 		void RenameTree(object sender, EventArgs e)
@@ -146,7 +149,9 @@ namespace TreeEditor
 			relChildGrid.CaptionText = treeNameBox.Text;
 			relSelGrid.CaptionText = treeNameBox.Text;
 			treeView.Name = treeNameBox.Text;
-			this.Text = tree.Name;
+			// The new name is a change to the tree, so the title shows it with the modified mark.
+			modifiedDisplay = false;
+			tree.Modified = true;
 		}
 		
 		private void RefreshView()
@@ -503,10 +508,11 @@ namespace TreeEditor
 		void RemoveChildrenToolStripMenuItemClick(object sender, EventArgs e)
 		{
 			Node node = new Node(tree, uint.Parse(treeView.SelectedNode.Tag.ToString()));
-			// Each child is deleted on its own. The view's children are then cleared whatever each
-			// Delete returned.
+			// Each child is deleted on its own, its bounds reread first since the deletes before it
+			// renumbered the tree. The view's children are then cleared whatever each Delete returned.
 			foreach (Node child in node.Children)
 			{
+				child.Refresh();
 				child.Delete();
 			}
 			treeView.SelectedNode.Nodes.Clear();
@@ -599,6 +605,7 @@ namespace TreeEditor
 					defaultClass = null;
 				}
 				c.Remove(dialog.WithNodes);
+				RefreshView();
 				classList.Items.RemoveAt(classList.SelectedIndex);
 				RefreshClassDropDown(searchClassCombo);
 				RefreshClassDropDown(selNodeClass);
@@ -824,6 +831,12 @@ namespace TreeEditor
 
 		void ColNameBoxValidating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			// Only a selected column's name is checked: closing the window validates every box.
+			if (colList.SelectedIndex < 0)
+			{
+				e.Cancel = false;
+				return;
+			}
 			Class c = (Class)tree.Classes.GetByIndex(classList.SelectedIndex);
 			Regex regEx = new Regex(@"^[\w_\ \-]+$");
 			if (regEx.IsMatch(colNameBox.Text))

@@ -17,6 +17,6 @@ namespace TreeEditor
         string culture = null;
         bool defaultClicked = false;
 
-        bool modifiedDisplay = true;
+        bool modifiedDisplay = false;
     }
 }

@@ -180,7 +180,7 @@ namespace TreeEditor
 			}set {
 				// Changing from one class to another keeps a field value only when the new class
 				// has a column with the same name and the old column has the same data type; all
-				// other fields start null.
+				// other fields start null, and their columns keep the new row's default.
 				if (id > 0 && cid > 0 && value != null && cid != value.Id){
 					Class oldClass = new Class (cid, tree) ;
 					SortedList newFields = new SortedList() ;
@@ -201,7 +201,9 @@ namespace TreeEditor
 					DataRow newdata = data.Tables [value.Name].NewRow() ;
 					newdata ["te__nid"] = id ; 
 					for (int i = 0 ; i < fields.Count ; i++){
-						newdata [fields.GetKey(i).ToString()] = fields.GetByIndex(i) ; 
+						if (fields.GetByIndex(i) != null){
+							newdata [fields.GetKey(i).ToString()] = fields.GetByIndex(i) ; 
+						}
 					}	
 					data.Tables [value.Name].Rows.Add (newdata) ;
 					data.AcceptChanges() ; 
@@ -375,8 +377,8 @@ namespace TreeEditor
 				}
 				Node parent = Parent ; 
 				// The count is taken after this row is deleted; the parent is marked as a leaf
-				// only when exactly one other child row is still counted.
-				if (parent.ChildCount == 1){
+				// only when no other child row is left.
+				if (parent.ChildCount == 0){
 					parent.Leaf = true ; 
 					parent.Update() ; 
 				}
@@ -415,16 +417,17 @@ namespace TreeEditor
 		public bool Move(uint newPid){
 			bool val ;  
 			Node parentNode = new Node (tree, newPid) ; 
-			// A node cannot be moved under one of its own descendants; this range test rejects
-			// that, which would otherwise cut the subtree off from the root.
-			if (parentNode.Left > Left && parentNode.Right < Right){
+			// A node cannot be moved under itself or one of its own descendants; this range test
+			// rejects that, which would otherwise cut the subtree off from the root.
+			if (parentNode.Left >= Left && parentNode.Right <= Right){
 				return false ;  
 			} 
 			// The old parent is read before pid changes, since Parent is rebuilt from pid on every
-			// access.
-			if (Parent.ChildCount == 1){
-				Parent.Leaf = true ; 
-				Parent.Update() ;
+			// access. It stays an inner node when the move is onto it.
+			Node oldParent = Parent ;
+			if (oldParent.ChildCount == 1 && oldParent.Id != newPid){
+				oldParent.Leaf = true ; 
+				oldParent.Update() ;
 			}
 			pid = newPid ;  
 			if (parentNode.Leaf){
