@@ -125,6 +125,11 @@ namespace TreeEditor.Tests
 			return TreeOf(doc).Data.Tables[Tree.NODE_REGISTRY];
 		}
 
+		public static void Tab(DocForm doc, int index)
+		{
+			Get<TabControl>(doc, "tabControl").SelectedIndex = index;
+		}
+
 		public static TreeView View(DocForm doc)
 		{
 			return Get<TreeView>(doc, "treeView");
@@ -183,14 +188,22 @@ namespace TreeEditor.Tests
 		}
 
 		/// <summary>
+		/// The rows that a grid of the document shows.
+		/// </summary>
+		public static DataView Grid(DocForm doc, string grid)
+		{
+			return (DataView)Get<DataGrid>(doc, grid).DataSource;
+		}
+
+		/// <summary>
 		/// Data tab: picks the class (null for none) and clicks Change for the node.
 		/// </summary>
 		public static void SetClass(DocForm doc, TreeNode node, string className)
 		{
 			View(doc).SelectedNode = node;
-			Get<TabControl>(doc, "tabControl").SelectedIndex = 1;
+			Tab(doc, 1);
 			ComboBox combo = Get<ComboBox>(doc, "selNodeClass");
-			combo.SelectedIndex = combo.Items.IndexOf(className);
+			combo.SelectedIndex = className == null ? -1 : combo.Items.IndexOf(className);
 			Click(doc, "selNodeClassChange");
 		}
 	}
