@@ -161,6 +161,8 @@ namespace TreeEditor
 			treeView.Nodes.Clear();
 			RefreshView(tree.Root, treeView.Nodes);
 			treeView.EndUpdate();
+			// The root starts selected, since the Data tab's handlers act on the selected node.
+			treeView.SelectedNode = treeView.Nodes[0];
 		}
 		
 		private void RefreshView(Node node, TreeNodeCollection treeNodes)

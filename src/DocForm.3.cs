@@ -93,20 +93,9 @@ namespace TreeEditor
 				col.DefaultValue = colDefaultBox.Text;
 			}
 
-			if(colAllowNullBox.Checked == true)
-			{
-				col.AllowNull = true;
-			}
-
-			if(colReadOnlyBox.Checked == true)
-			{
-				col.ReadOnly = true;
-			}
-
-			if(colUniqueBox.Checked == true)
-			{
-				col.Unique = true;
-			}
+			col.AllowNull = colAllowNullBox.Checked;
+			col.ReadOnly = colReadOnlyBox.Checked;
+			col.Unique = colUniqueBox.Checked;
 
 			if(colAutoBox.Checked == true)
 			{

@@ -372,6 +372,14 @@ namespace TreeEditor
 				// values must be current (as set by Refresh) before deleting.
 				DataRow[] delRows = data.Tables ["te__nodes"].Select ("left > "+left.ToString() + " AND right < " + right.ToString()); 
 				for (uint i = 0 ; i < delRows.Length ; i++){
+					// A descendant's class row goes with it, as this node's own does below.
+					uint rowCid = uint.Parse (delRows[i]["cid"].ToString()) ;
+					if (rowCid > 0){
+						DataRow[] classRows = data.Tables [new Class (rowCid, tree).Name].Select ("te__nid=" + delRows[i]["id"].ToString()) ;
+						if (classRows.Length > 0){
+							classRows[0].Delete() ;
+						}
+					}
 					delRows[i].Delete() ; 
 					val++; 
 				}

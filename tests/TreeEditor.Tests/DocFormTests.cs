@@ -277,6 +277,35 @@ namespace TreeEditor.Tests
 		}
 
 		[Fact]
+		public void DefaultClassInNewTreeIsPreselectedAndGivenToRoot()
+		{
+			DocForm doc = Ui.NewDoc();
+			Ui.AddClass(doc);
+			CheckBox isDefault = Ui.Get<CheckBox>(doc, "classSetDefault");
+			Ui.Call(doc, "ClassSetDefaultMouseDown", isDefault, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			isDefault.Checked = true;
+			foreach (string combo in new[] { "searchClassCombo", "selNodeClass", "childClass" })
+			{
+				Assert.Equal("New class", Ui.Get<ComboBox>(doc, combo).SelectedItem);
+			}
+			Ui.Tab(doc, 1);
+			Ui.Click(doc, "selNodeClassChange");
+			Assert.Equal(((Class)Ui.TreeOf(doc).Classes["New class"]).Id, Ui.Row(doc, Ui.View(doc).Nodes[0])["cid"]);
+		}
+
+		[Fact]
+		public void DeletingNodeRemovesItsDescendantsClassData()
+		{
+			DocForm doc = Ui.NewDoc();
+			AddClass(doc, "Age", 2);
+			TreeNode a = Ui.AddChild(doc, Ui.View(doc).Nodes[0], "A");
+			Ui.SetClass(doc, Ui.AddChild(doc, a, "B"), "New class");
+			Ui.Grid(doc, "dataSelGrid")[0]["Age"] = 5;
+			Select(doc, a, "deleteToolStripMenuItem");
+			Assert.Empty(Ui.TreeOf(doc).Data.Tables["New class"].Rows);
+		}
+
+		[Fact]
 		public void DeletingClassWithItsNodesRemovesThemFromView()
 		{
 			DocForm doc = Ui.NewDoc();
@@ -335,6 +364,20 @@ namespace TreeEditor.Tests
 			Assert.Null(table.Columns["Years"]);
 			Assert.Equal(new object[] { "Age" }, Ui.Get<ListBox>(doc, "colList").Items.Cast<object>());
 			Assert.Equal(new[] { "Age" }, cls.Columns.Keys.Cast<string>());
+		}
+
+		[Fact]
+		public void ColumnApplyClearsAllowNull()
+		{
+			DocForm doc = Ui.NewDoc();
+			AddClass(doc, "Age", 2);
+			CheckBox allowNull = Ui.Get<CheckBox>(doc, "colAllowNullBox");
+			Assert.True(allowNull.Checked);
+			allowNull.Checked = false;
+			Ui.Get<TextBox>(doc, "colDefaultBox").Text = "4";
+			Ui.Click(doc, "colEditApply");
+			Assert.False(Ui.TreeOf(doc).Data.Tables["New class"].Columns["Age"].AllowDBNull);
+			Assert.False(allowNull.Checked);
 		}
 
 		[Fact]
