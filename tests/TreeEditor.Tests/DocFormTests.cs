@@ -57,6 +57,20 @@ namespace TreeEditor.Tests
 			return cls;
 		}
 
+		/// <summary>
+		/// Ticks Default for the selected class; the three class drop-downs preselect it.
+		/// </summary>
+		static void TickDefault(DocForm doc, string className)
+		{
+			CheckBox isDefault = Ui.Get<CheckBox>(doc, "classSetDefault");
+			Ui.Call(doc, "ClassSetDefaultMouseDown", isDefault, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			isDefault.Checked = true;
+			foreach (string combo in new[] { "searchClassCombo", "selNodeClass", "childClass" })
+			{
+				Assert.Equal(className, Ui.Get<ComboBox>(doc, combo).SelectedItem);
+			}
+		}
+
 		[Fact]
 		public void AnyChangeMarksTitleUntilSaved()
 		{
@@ -259,13 +273,7 @@ namespace TreeEditor.Tests
 			Assert.Same(copy, Ui.TreeOf(doc).Classes["Copy"]);
 			Assert.NotNull(Ui.TreeOf(doc).Data.Tables["Copy"]);
 
-			CheckBox isDefault = Ui.Get<CheckBox>(doc, "classSetDefault");
-			Ui.Call(doc, "ClassSetDefaultMouseDown", isDefault, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-			isDefault.Checked = true;
-			foreach (string combo in new[] { "searchClassCombo", "selNodeClass", "childClass" })
-			{
-				Assert.Equal("Copy", Ui.Get<ComboBox>(doc, combo).SelectedItem);
-			}
+			TickDefault(doc, "Copy");
 
 			Ui.SetClass(doc, a, "New class1");
 			classes.SelectedItem = "New class1";
@@ -281,13 +289,7 @@ namespace TreeEditor.Tests
 		{
 			DocForm doc = Ui.NewDoc();
 			Ui.AddClass(doc);
-			CheckBox isDefault = Ui.Get<CheckBox>(doc, "classSetDefault");
-			Ui.Call(doc, "ClassSetDefaultMouseDown", isDefault, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-			isDefault.Checked = true;
-			foreach (string combo in new[] { "searchClassCombo", "selNodeClass", "childClass" })
-			{
-				Assert.Equal("New class", Ui.Get<ComboBox>(doc, combo).SelectedItem);
-			}
+			TickDefault(doc, "New class");
 			Ui.Tab(doc, 1);
 			Ui.Click(doc, "selNodeClassChange");
 			Assert.Equal(((Class)Ui.TreeOf(doc).Classes["New class"]).Id, Ui.Row(doc, Ui.View(doc).Nodes[0])["cid"]);
