@@ -124,6 +124,7 @@ namespace TreeEditor
 		
 		internal void ClearDoc()
 		{
+			treeView.Focus();
 			dataSelGrid.DataSource = null;
 			dataSelGrid.CaptionText = tree.Name;
 			dataChildGrid.DataSource = null;
@@ -267,7 +268,7 @@ namespace TreeEditor
 		{
 			relSelGrid.DataSource = node.ViewInfo();
 			relSelGrid.CaptionText = node.Name;
-			dataSelGrid.DataSource = node.View();
+			SetGridSource(dataSelGrid, node.View());
 			// Only nodes with a ClassId above 0 get their name as the data caption; the rest show
 			// a no-data text.
 			if (node.ClassId > 0)
@@ -294,7 +295,7 @@ namespace TreeEditor
 			{
 				c = (Class)tree.Classes[childClass.Items[childClass.SelectedIndex]];
 			}
-			dataChildGrid.DataSource = node.ViewChildren(c);
+			SetGridSource(dataChildGrid, node.ViewChildren(c));
 			if (c == null)
 			{
 				dataChildGrid.CaptionText = (culture == "ru" ? "Отсутствует класс или узлы-потомки" : "Empty class or no children found");
@@ -305,6 +306,18 @@ namespace TreeEditor
 			}
 		}
 
+		// Mono's DataGrid fails on Enter, Leave and clicks while it has no data source, so a grid
+		// hands the focus to the tree before its source changes, and is disabled while it has none.
+		private void SetGridSource(DataGrid grid, object source)
+		{
+			if (grid.ContainsFocus)
+			{
+				treeView.Focus();
+			}
+			grid.DataSource = source;
+			grid.Enabled = source != null;
+		}
+		
 		private void RefreshClassDropDown(ComboBox combo)
 		{
 			combo.Items.Clear();

@@ -314,7 +314,7 @@ namespace TreeEditor
 
 			Class cls = (Class) tree.Classes[searchClassCombo.Items[searchClassCombo.SelectedIndex]];
 			Column col = (Column) cls.Columns[searchColumnCombo.Items[searchColumnCombo.SelectedIndex]];
-			dataSelGrid.DataSource = tree.Search(cls, col, searchTextBox.Text, false);
+			SetGridSource(dataSelGrid, tree.Search(cls, col, searchTextBox.Text, false));
 			dataSelGrid.CaptionText = (culture == "ru") ? "Результаты поиска" : "Search results";
 			tabControl.SelectedIndex = 1;
 		}

@@ -222,6 +222,18 @@ namespace TreeEditor.Tests
 		}
 
 		[Fact]
+		public void AddingChildWhileNodeGridHasFocusKeepsRunning()
+		{
+			DocForm doc = Ui.NewDoc();
+			Ui.AddClass(doc);
+			Ui.SetClass(doc, Ui.View(doc).Nodes[0], "New class");
+			Ui.Get<DataGrid>(doc, "dataSelGrid").Focus();
+			Ui.Click(doc, "addChildToolStripMenuItem");
+			Ui.View(doc).Focus();
+			Assert.Single(Ui.View(doc).Nodes[0].Nodes);
+		}
+
+		[Fact]
 		public void NodeClassAddsAndRemovesItsDataRow()
 		{
 			DocForm doc = Ui.NewDoc();
