@@ -842,6 +842,7 @@ namespace TreeEditor
 			int index = colList.Items.Add(col.Name);
 			colList.SelectedIndex = index;
 			RefreshColumnEditor();
+			SearchClassComboSelectedIndexChanged(this, EventArgs.Empty);
 		}
 
 		void ColNameBoxValidating(object sender, System.ComponentModel.CancelEventArgs e)

@@ -117,6 +117,7 @@ namespace TreeEditor
 			// Reselect by the current name, since it may have just been renamed. IndexOf gives -1
 			// when no entry matches.
 			colList.SelectedIndex = colList.Items.IndexOf(col.Name);
+			SearchClassComboSelectedIndexChanged(this, EventArgs.Empty);
 
 		}
 
@@ -133,6 +134,7 @@ namespace TreeEditor
 				// must mirror cls.Columns positions.
 				col.Remove();
 				colList.Items.RemoveAt(colList.SelectedIndex);
+				SearchClassComboSelectedIndexChanged(this, EventArgs.Empty);
 			}
 		}
 
@@ -183,6 +185,7 @@ namespace TreeEditor
 			int ind = colList.Items.Add(col.Name);
 			colList.SelectedIndex = ind;
 			RefreshColumnEditor();
+			SearchClassComboSelectedIndexChanged(this, EventArgs.Empty);
 		}
 
 		private void ClassSetDefaultCheckedChanged(object sender, System.EventArgs e)

@@ -395,6 +395,28 @@ namespace TreeEditor.Tests
 		}
 
 		[Fact]
+		public void SearchColumnListFollowsColumnChangesOfItsClass()
+		{
+			DocForm doc = Ui.NewDoc();
+			AddClass(doc, "Age", 2);
+			Ui.Get<ComboBox>(doc, "searchClassCombo").SelectedItem = "New class";
+			ComboBox search = Ui.Get<ComboBox>(doc, "searchColumnCombo");
+			search.SelectedItem = "Age";
+			Action<string[]> offers = names => Assert.Equal(names, search.Items.Cast<string>());
+
+			Ui.AddColumn(doc, "Weight", 4);
+			offers(new[] { "Age", "Weight" });
+			Ui.Get<ListBox>(doc, "colList").SelectedItem = "Age";
+			Ui.Get<TextBox>(doc, "colNameBox").Text = "Years";
+			Ui.Click(doc, "colEditApply");
+			offers(new[] { "Weight", "Years" });
+			Ui.Click(doc, "colCopyBtn");
+			offers(new[] { "Column", "Weight", "Years" });
+			Ui.Answering(DialogResult.OK, () => Ui.Click(doc, "colDelBtn"));
+			offers(new[] { "Weight", "Years" });
+		}
+
+		[Fact]
 		public void SearchFindsRowsWhoseColumnEqualsValueIgnoringCase()
 		{
 			DocForm doc = Ui.NewDoc();
