@@ -100,8 +100,9 @@ namespace TreeEditor
                 DataRow[] checkForRows = data.Tables["te__classes"].Select("name = '" + EscapeFilterValue(value) + "'");
                 if(checkForRows.Length == 0 && value != "te__classes" && value != "te__nodes") {
                     // The table keeps its old name until Update, which renames it by the name
-                    // stored in te__classes and uses oldName to rekey tree.Classes.
-                    this.oldName = name; // don't want to break the relational database.
+                    // stored in te__classes and uses oldName to rekey tree.Classes; a second
+                    // rename before Update keeps the stored name in oldName.
+                    if(!renamed) this.oldName = name; // don't want to break the relational database.
                     this.name    = value;
                     renamed      = true;
                 }
@@ -156,9 +157,13 @@ namespace TreeEditor
                 data.Tables[name].Columns.Add(nid);
 
                 for(int i = 0; i < columns.Count; ++ i) {
-                    // Short-circuits, so once one column fails the rest are not added; the result
-                    // is still ignored and true is returned.
+                    // Short-circuits, so once one column fails the rest are not added.
                     success = success && ((Column)(columns.GetByIndex(i))).Add();
+                }
+                // A class whose columns did not all go in is not stored: its table goes again.
+                if(!success) {
+                    data.Tables.Remove(name);
+                    return false;
                 }
 
                 DataColumn[] keys = new DataColumn[1];
@@ -204,17 +209,18 @@ namespace TreeEditor
                     }
                 }
 
-                if(data.Tables.CanRemove(data.Tables[name])) {
-                    data.Tables.Remove(name);
+                // The table and the tree.Classes key keep the stored name until Update applies a
+                // rename.
+                string storedName = renamed ? oldName : name;
+                if(data.Tables.CanRemove(data.Tables[storedName])) {
+                    data.Tables.Remove(storedName);
                     // The te__classes row is deleted only after the class table is gone, so a
                     // failed table removal leaves the listing intact.
                     sources = data.Tables["te__classes"].Select("id=" + id); // wait until the table is removed to remove the forign key...
                     if(sources.Length == 1) {
                         sources[0].Delete();
                         data.AcceptChanges();
-                        // Removal from tree.Classes is keyed on the current name, which after an
-                        // unapplied rename differs from the stored key.
-                        tree.Classes.Remove(Name);
+                        tree.Classes.Remove(storedName);
                         tree.Modified = true;
                         return true;
                     } else {

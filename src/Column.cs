@@ -73,15 +73,15 @@ namespace TreeEditor
         public string Name {
             get { return name; }
             set {
-                // Ignored when another field already uses the name; an unadded column only changes
-                // its own name and is keyed under it when Add runs.
+                // Ignored when another field already uses the name; an unadded column is keyed
+                // under its new name when Add runs, and its DataColumn goes in under it too.
                 if(container.Columns[value] == null) {
                     if(!isNew) {
                         // Rekeys the SortedList because the key does not follow the column name.
                         container.Columns.Remove(name);
                         container.Columns.Add(value, this);
-                        contents.ColumnName = value;
                     }
+                    contents.ColumnName = value;
                     name = value;
                 }
             }
@@ -200,12 +200,12 @@ namespace TreeEditor
         {
             // A column already in a table returns false, so it cannot be attached twice.
             if(isNew) {
+                // Throws if the class table does not exist yet, so Class.Add must create it before
+                // adding columns; a column that the table refuses is not keyed in the class either.
+                data.Tables[container.Name].Columns.Add(contents);
                 if(container.Columns[name] == null) {
                     container.Columns.Add(name, this);
                 }
-                // Throws if the class table does not exist yet, so Class.Add must create it before
-                // adding columns.
-                data.Tables[container.Name].Columns.Add(contents);
                 isNew = false;
                 container.ParentTree.Modified = true;
                 return true;

@@ -71,13 +71,13 @@ namespace TreeEditor
 			RefreshClassDropDown(childClass);
 		}
 
-		internal void SaveAs()
+		internal bool SaveAs()
 		{
 			SaveFileDialog dialog = new SaveFileDialog();
 			dialog.FileName = tree.Name;
 			dialog.Filter = (culture == "ru" ? "XML документы деревьев (*.tree)|*.tree" : "Tree XML documents (*.tree)|*.tree");
-			dialog.ShowDialog();
-			tree.SaveAs(dialog.FileName);
+			// A cancelled dialog saves nothing.
+			return dialog.ShowDialog() == DialogResult.OK && tree.SaveAs(dialog.FileName);
 		}
 		
 		internal void Save()
@@ -95,8 +95,8 @@ namespace TreeEditor
 		
 		internal bool CloseDoc()
 		{
-			// A document that has never been saved prompts even when unmodified. Only Cancel keeps
-			// the form open, and No closes it without saving.
+			// A document that has never been saved prompts even when unmodified. Cancel, or a Save
+			// As that saves nothing, keeps the form open, and No closes it without saving.
 			if (tree.FileName == null || tree.FileName == "" || tree.Modified)
 			{
 				SaveChangesDialog saveDialog = new SaveChangesDialog();
@@ -106,7 +106,10 @@ namespace TreeEditor
 				{
 					if (tree.FileName == null || tree.FileName == "")
 					{
-						SaveAs();
+						if (!SaveAs())
+						{
+							return false;
+						}
 					}
 					else
 					{
@@ -789,56 +792,70 @@ namespace TreeEditor
 			dialog.Culture = culture;
 			dialog.ParentClass = c;
 			dialog.colNameBox.Text = cap;
-			dialog.ShowDialog();
+			// A dialog closed without OK adds no column.
+			if (dialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
 			cap = dialog.colNameBox.Text;
 			
 			Column col = new Column(cap, c);
-			switch (dialog.colTypeCombo.SelectedIndex)
+			try
 			{
-				case 0:
-					col.DataType = typeof(string);
-					break;
-				case 1:
-					col.DataType = typeof(byte);
-					break;
-				case 2:
-					col.DataType = typeof(int);
-					break;
-				case 3:
-					col.DataType = typeof(Int64);
-					break;
-				case 4:
-					col.DataType = typeof(double);
-					break;
-				case 5:
-					col.DataType = typeof(bool);
-					break;
-			}
-			if (dialog.colCaptionBox.Text != null) col.Caption = dialog.colCaptionBox.Text;
-			// Empty fields leave the Column's own values as they are.
-			if (dialog.colLengthBox.Text != null && (dialog.colLengthBox.Text != ""))
-			{
-				col.MaxLength = int.Parse(dialog.colLengthBox.Text);
-			}
-			if (dialog.colFilterBox.Text != null && (dialog.colFilterBox.Text != "")) col.Filter = dialog.colFilterBox.Text;
-			if (dialog.colDefaultBox.Text != null && (dialog.colDefaultBox.Text != "")) col.DefaultValue = dialog.colDefaultBox.Text;
-			if (dialog.colAllowNullBox.Checked) col.AllowNull = true;
-			else col.AllowNull = false;
-			if (dialog.colReadOnlyBox.Checked) col.ReadOnly = true;
-			if (dialog.colUniqueBox.Checked) col.Unique = true;
-			if (dialog.colAutoBox.Checked)
-			{
-				col.AutoIncrement = true;
-				if (dialog.colAutoStartBox.Text != null && (dialog.colAutoStartBox.Text != ""))
+				switch (dialog.colTypeCombo.SelectedIndex)
 				{
-					col.AutoIncrementStart = Int64.Parse(dialog.colAutoStartBox.Text);
+					case 0:
+						col.DataType = typeof(string);
+						break;
+					case 1:
+						col.DataType = typeof(byte);
+						break;
+					case 2:
+						col.DataType = typeof(int);
+						break;
+					case 3:
+						col.DataType = typeof(Int64);
+						break;
+					case 4:
+						col.DataType = typeof(double);
+						break;
+					case 5:
+						col.DataType = typeof(bool);
+						break;
 				}
-				if (dialog.colAutoStepBox.Text != null && (dialog.colAutoStepBox.Text != ""))
+				if (dialog.colCaptionBox.Text != null) col.Caption = dialog.colCaptionBox.Text;
+				// Empty fields leave the Column's own values as they are.
+				if (dialog.colLengthBox.Text != null && (dialog.colLengthBox.Text != ""))
 				{
-					col.AutoIncrementStep = Int64.Parse(dialog.colAutoStepBox.Text);
+					col.MaxLength = int.Parse(dialog.colLengthBox.Text);
 				}
+				if (dialog.colFilterBox.Text != null && (dialog.colFilterBox.Text != "")) col.Filter = dialog.colFilterBox.Text;
+				if (dialog.colDefaultBox.Text != null && (dialog.colDefaultBox.Text != "")) col.DefaultValue = dialog.colDefaultBox.Text;
+				if (dialog.colAllowNullBox.Checked) col.AllowNull = true;
+				else col.AllowNull = false;
+				if (dialog.colReadOnlyBox.Checked) col.ReadOnly = true;
+				if (dialog.colUniqueBox.Checked) col.Unique = true;
+				if (dialog.colAutoBox.Checked)
+				{
+					col.AutoIncrement = true;
+					if (dialog.colAutoStartBox.Text != null && (dialog.colAutoStartBox.Text != ""))
+					{
+						col.AutoIncrementStart = Int64.Parse(dialog.colAutoStartBox.Text);
+					}
+					if (dialog.colAutoStepBox.Text != null && (dialog.colAutoStepBox.Text != ""))
+					{
+						col.AutoIncrementStep = Int64.Parse(dialog.colAutoStepBox.Text);
+					}
+				}
+				col.Add();
 			}
-			col.Add();
+			catch (Exception ex)
+			{
+				// A setting that the column refuses, such as a zero step or a default that is not of
+				// its type, adds no column.
+				MessageBox.Show(ex.Message, (culture == "ru" ? "Неверный ввод" : "Wrong input"));
+				return;
+			}
 			int index = colList.Items.Add(col.Name);
 			colList.SelectedIndex = index;
 			RefreshColumnEditor();

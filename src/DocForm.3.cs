@@ -45,71 +45,80 @@ namespace TreeEditor
 			Class cls = (Class) tree.Classes.GetByIndex(classList.SelectedIndex);
 			Column col = (Column) cls.Columns.GetByIndex(colList.SelectedIndex);
 
-			col.Name = colNameBox.Text;
-
-			// Each combo index maps to one CLR type, so reordering the combo items changes which
-			// type is stored. An index outside 0 to 5 leaves DataType as it was.
-			switch(colTypeCombo.SelectedIndex)
+			try
 			{
-				case 0:
-					col.DataType = typeof(System.String);
-					break;
-				case 1:
-					col.DataType = typeof(System.Byte);
-					break;
-				case 2:
-					col.DataType = typeof(System.Int32);
-					break;
-				case 3:
-					col.DataType = typeof(System.Int64);
-					break;
-				case 4:
-					col.DataType = typeof(System.Double);
-					break;
-				case 5:
-					col.DataType = typeof(System.Boolean);
-					break;
-			}
+				col.Name = colNameBox.Text;
 
-			if(colCaptionBox.Text != null)
-			{
-				col.Caption = colCaptionBox.Text;
-			}
-
-			if(colLengthBox.Text != null && colLengthBox.Text != "")
-			{
-				// Parse throws on text that is not a whole number, and this happens before
-				// col.Update runs.
-				col.MaxLength = Int32.Parse(colLengthBox.Text);
-			}
-
-			if(colFilterBox.Text != null && colFilterBox.Text != "")
-			{
-				col.Filter = colFilterBox.Text;
-			}
-
-			if(colDefaultBox.Text != null && colDefaultBox.Text != "")
-			{
-				col.DefaultValue = colDefaultBox.Text;
-			}
-
-			col.AllowNull = colAllowNullBox.Checked;
-			col.ReadOnly = colReadOnlyBox.Checked;
-			col.Unique = colUniqueBox.Checked;
-
-			if(colAutoBox.Checked == true)
-			{
-				col.AutoIncrement = true;
-
-				if(colAutoStartBox.Text != null && colAutoStartBox.Text != "")
+				// Each combo index maps to one CLR type, so reordering the combo items changes which
+				// type is stored. An index outside 0 to 5 leaves DataType as it was.
+				switch(colTypeCombo.SelectedIndex)
 				{
-					col.AutoIncrementStart = Int64.Parse(colAutoStartBox.Text);
+					case 0:
+						col.DataType = typeof(System.String);
+						break;
+					case 1:
+						col.DataType = typeof(System.Byte);
+						break;
+					case 2:
+						col.DataType = typeof(System.Int32);
+						break;
+					case 3:
+						col.DataType = typeof(System.Int64);
+						break;
+					case 4:
+						col.DataType = typeof(System.Double);
+						break;
+					case 5:
+						col.DataType = typeof(System.Boolean);
+						break;
 				}
 
-				if(colAutoStepBox.Text != null && colAutoStepBox.Text != "")
+				if(colCaptionBox.Text != null)
 				{
-					col.AutoIncrementStep = Int64.Parse(colAutoStepBox.Text);
+					col.Caption = colCaptionBox.Text;
 				}
+
+				if(colLengthBox.Text != null && colLengthBox.Text != "")
+				{
+					// Parse throws on text that is not a whole number, which the catch below
+					// answers.
+					col.MaxLength = Int32.Parse(colLengthBox.Text);
+				}
+
+				if(colFilterBox.Text != null && colFilterBox.Text != "")
+				{
+					col.Filter = colFilterBox.Text;
+				}
+
+				if(colDefaultBox.Text != null && colDefaultBox.Text != "")
+				{
+					col.DefaultValue = colDefaultBox.Text;
+				}
+
+				col.AllowNull = colAllowNullBox.Checked;
+				col.ReadOnly = colReadOnlyBox.Checked;
+				col.Unique = colUniqueBox.Checked;
+				col.AutoIncrement = colAutoBox.Checked;
+
+				if(colAutoBox.Checked == true)
+				{
+					if(colAutoStartBox.Text != null && colAutoStartBox.Text != "")
+					{
+						col.AutoIncrementStart = Int64.Parse(colAutoStartBox.Text);
+					}
+
+					if(colAutoStepBox.Text != null && colAutoStepBox.Text != "")
+					{
+						col.AutoIncrementStep = Int64.Parse(colAutoStepBox.Text);
+					}
+				}
+			}
+			catch(Exception ex)
+			{
+				// A setting that the column refuses, such as another type for a column that holds
+				// values or no null for a column with empty values, stops here; what was set before
+				// it stays, and the editor below shows it.
+				MessageBox.Show(ex.Message, (culture == "ru") ? "Неверный ввод" : "Wrong input");
 			}
 
 			col.Update();
@@ -136,6 +145,7 @@ namespace TreeEditor
 				colList.Items.RemoveAt(colList.SelectedIndex);
 				SearchClassComboSelectedIndexChanged(this, EventArgs.Empty);
 			}
+			dialog.Dispose();
 		}
 
 		private void ColCopyBtnClick(object sender, System.EventArgs e)

@@ -148,7 +148,17 @@ namespace TreeEditor
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
 				DocForm doc = NewDocForm();
-				doc.OpenDoc(dialog.FileName);
+				try
+				{
+					doc.OpenDoc(dialog.FileName);
+				}
+				catch (ArgumentException)
+				{
+					// A file that the tree refuses, such as one that is not *.tree, opens nothing.
+					doc.Dispose();
+					MessageBox.Show(culture == "ru" ? "Файл не является документом дерева (*.tree)." : "The file is not a tree document (*.tree).", culture == "ru" ? "Неверный ввод" : "Wrong input");
+					return;
+				}
 				doc.Show();
 			}
 		}

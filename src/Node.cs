@@ -207,7 +207,7 @@ namespace TreeEditor
 					}	
 					data.Tables [value.Name].Rows.Add (newdata) ;
 					data.AcceptChanges() ; 
-				}else if (id == 0 && cid == 0 && value != null){
+				}else if (id == 0 && value != null){
 					// update field list.
 					fields = new SortedList () ;
 					for (int i = 0 ; i < value.Columns.Count ; i++){
@@ -385,8 +385,8 @@ namespace TreeEditor
 				}
 				Node parent = Parent ; 
 				// The count is taken after this row is deleted; the parent is marked as a leaf
-				// only when no other child row is left.
-				if (parent.ChildCount == 0){
+				// only when no other child row is left. A top-level node has no parent.
+				if (parent != null && parent.ChildCount == 0){
 					parent.Leaf = true ; 
 					parent.Update() ; 
 				}
@@ -451,10 +451,10 @@ namespace TreeEditor
 		}
 		
 		protected bool RecalcPath(){
-			// Recalculates path.
+			// Recalculates path; a top-level node gets depth 0 and its own id, as Add gives it.
 			Node parent  = Parent ;
-			depth= parent.Depth + 1 ;   
-			path =  parent.Path + "/" + id.ToString() ;  
+			depth= (parent == null) ? 0 : parent.Depth + 1 ;   
+			path =  ((parent == null) ? "" : parent.Path) + "/" + id.ToString() ;  
 			bool val = Update() ; 
 			// Recalculates children's paths.
 			Node[] children = Children ; 

@@ -69,7 +69,7 @@ namespace TreeEditor
             set
             {
                 this.modified = value;
-                this.ModifiedState(value);
+                if (this.ModifiedState != null) this.ModifiedState(value);
             }
         }
 
@@ -115,9 +115,9 @@ namespace TreeEditor
         {
             this.classes = new SortedList();
             this.name = treeName;
-            // Load returns false for a missing file or a non-.tree extension, and this constructor
-            // ignores that result.
-            this.Load(fileName);
+            // Load returns false for a missing file or a non-.tree extension, which leaves no tree
+            // to build, so the constructor refuses the file.
+            if (!this.Load(fileName)) throw new ArgumentException("Not a .tree file: " + fileName, "fileName");
         }
 
         public event ModifiedStateHandler ModifiedStateChanged
@@ -287,6 +287,8 @@ namespace TreeEditor
 
                 root = new Node(this, uint.Parse(row[0]["id"].ToString()));
 
+                // A new list, so no class of earlier data stays when a tree is loaded again.
+                classes = new SortedList();
                 for (int i = 0; i < data.Tables[CLASS_REGISTRY].Rows.Count; i++) {
                     string clName = data.Tables[CLASS_REGISTRY].Rows[i]["name"].ToString();
                     // Classes are keyed by name, and SortedList.Add throws if two class rows share
@@ -348,16 +350,14 @@ namespace TreeEditor
 
         public DataView Search(Class filterClass, Column filterColumn,
           object targetValue, bool caseSensitive) {
-            // The table's case sensitivity is switched only while the view is built and its filter
-            // is set, then put back, so later comparisons on the table keep their earlier setting.
-            bool csState = data.Tables[filterClass.Name].CaseSensitive;
+            // The view follows its table's case sensitivity whenever it filters, so the table keeps
+            // the requested setting for as long as the view is used.
             data.Tables[filterClass.Name].CaseSensitive = caseSensitive;
             DataView result = new DataView(data.Tables[filterClass.Name]);
             // Backticks let a column name contain spaces, and single quotes in the value are
             // doubled to stay inside the literal: O'Brien becomes 'O''Brien'.
             result.RowFilter = "`" + filterColumn.Name + "` = '" +
               targetValue.ToString().Replace("'", "''") + "'";
-            data.Tables[filterClass.Name].CaseSensitive = csState;
             return result;
         }
     }

@@ -91,6 +91,21 @@ namespace TreeEditor.Tests
 			DocForm doc = SavedDoc(path, out main);
 			Assert.False(File.Exists(path));
 			Assert.Equal("Tree name*", doc.Text);
+
+			File.WriteAllText(path, "<a/>");
+			Action<Form> open = TypeFileName(path, "Open");
+			Assert.Equal("Wrong input", Ui.Answering(form =>
+			{
+				if (form.Text == "Wrong input")
+				{
+					form.DialogResult = DialogResult.OK;
+				}
+				else
+				{
+					open(form);
+				}
+			}, () => Ui.Click(main, "openMenuItem")).Last());
+			Assert.Same(doc, main.MdiChildren.Single());
 		}
 
 		[Fact]
@@ -119,6 +134,10 @@ namespace TreeEditor.Tests
 			Ui.Answering(DialogResult.Yes, () => main.Close());
 			Assert.True(main.IsDisposed);
 			Assert.Contains(">B<", File.ReadAllText(path));
+
+			doc = Ui.NewDoc(out main);
+			Ui.Answering(form => form.DialogResult = form is SaveChangesDialog ? DialogResult.Yes : DialogResult.Cancel, () => Ui.Click(main, "closeMenuItem"));
+			Assert.False(doc.IsDisposed);
 		}
 
 		[Fact]

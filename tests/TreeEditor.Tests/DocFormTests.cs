@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -344,6 +345,8 @@ namespace TreeEditor.Tests
 			DocForm doc = Ui.NewDoc();
 			Class cls = Ui.AddClass(doc);
 			DataTable table = Ui.TreeOf(doc).Data.Tables["New class"];
+			Ui.Answering(DialogResult.Cancel, () => Ui.Click(doc, "colAddBtn"));
+			Assert.Empty(cls.Columns);
 			Ui.Answering(form =>
 			{
 				NewColumnDialog dialog = (NewColumnDialog)form;
@@ -381,7 +384,7 @@ namespace TreeEditor.Tests
 		}
 
 		[Fact]
-		public void ColumnApplyClearsAllowNull()
+		public void ColumnApplyClearsAllowNullAndAutoIncrement()
 		{
 			DocForm doc = Ui.NewDoc();
 			AddClass(doc, "Age", 2);
@@ -392,6 +395,43 @@ namespace TreeEditor.Tests
 			Ui.Click(doc, "colEditApply");
 			Assert.False(Ui.TreeOf(doc).Data.Tables["New class"].Columns["Age"].AllowDBNull);
 			Assert.False(allowNull.Checked);
+
+			Ui.AddColumn(doc, "Count", 2);
+			CheckBox auto = Ui.Get<CheckBox>(doc, "colAutoBox");
+			auto.Checked = true;
+			Ui.Click(doc, "colEditApply");
+			Assert.True(Ui.TreeOf(doc).Data.Tables["New class"].Columns["Count"].AutoIncrement);
+			auto.Checked = false;
+			Ui.Click(doc, "colEditApply");
+			Assert.False(Ui.TreeOf(doc).Data.Tables["New class"].Columns["Count"].AutoIncrement);
+		}
+
+		[Fact]
+		public void ColumnSettingsThatTheColumnRefusesAreAnswered()
+		{
+			DocForm doc = Ui.NewDoc();
+			Class cls = AddClass(doc, "Age", 2);
+			Ui.SetClass(doc, Ui.AddChild(doc, Ui.View(doc).Nodes[0], "A"), "New class");
+			Ui.Tab(doc, 0);
+			Ui.Get<ListBox>(doc, "colList").SelectedItem = "Age";
+			Ui.Get<ComboBox>(doc, "colTypeCombo").SelectedIndex = 0;
+			Assert.Equal(new[] { "Wrong input" }, Ui.Answering(DialogResult.OK, () => Ui.Click(doc, "colEditApply")));
+			Assert.Equal(typeof(int), Ui.TreeOf(doc).Data.Tables["New class"].Columns["Age"].DataType);
+
+			List<string> titles = Ui.Answering(form =>
+			{
+				NewColumnDialog dialog = form as NewColumnDialog;
+				if (dialog == null)
+				{
+					form.DialogResult = DialogResult.OK;
+					return;
+				}
+				dialog.colTypeCombo.SelectedIndex = 0;
+				dialog.colFilterBox.Text = "Missing";
+				Ui.Click(dialog, "btnOK");
+			}, () => Ui.Click(doc, "colAddBtn"));
+			Assert.Equal(new[] { "New column", "Wrong input" }, titles);
+			Assert.Equal(new[] { "Age" }, cls.Columns.Keys.Cast<string>());
 		}
 
 		[Fact]
@@ -436,6 +476,8 @@ namespace TreeEditor.Tests
 			Ui.Click(doc, "searchFind");
 			Assert.Equal(new object[] { "O'Brien" }, Ui.Grid(doc, "dataSelGrid").Cast<DataRowView>().Select(r => r["Name"]));
 			Assert.Equal(1, Ui.Get<TabControl>(doc, "tabControl").SelectedIndex);
+			Class cls = (Class)Ui.TreeOf(doc).Classes["New class"];
+			Assert.Empty(Ui.TreeOf(doc).Search(cls, (Column)cls.Columns["Name"], "o'brien", true));
 		}
 	}
 }

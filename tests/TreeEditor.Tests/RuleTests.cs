@@ -129,21 +129,24 @@ namespace TreeEditor.Tests
 		{
 			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 			Tree tree = new Tree("T", false);
-			tree.ModifiedStateChanged += delegate { };
+			new Class("C", tree).Add();
 			Assert.False(tree.SaveAs(path + ".xml"));
 			Assert.False(File.Exists(path + ".xml"));
 			Assert.True(tree.SaveAs(path + ".TREE"));
 			File.Copy(path + ".TREE", path + ".xml");
 			Assert.False(new Tree().Load(path + ".xml"));
 			Assert.False(new Tree().Load(path + ".missing.tree"));
-			Assert.Equal("T", new Tree("Tree Name", path + ".TREE").Name);
+			Assert.Throws<ArgumentException>(() => new Tree("Tree Name", path + ".xml"));
+			Tree loaded = new Tree("Tree Name", path + ".TREE");
+			Assert.Equal("T", loaded.Name);
+			Assert.True(loaded.Load(path + ".TREE"));
+			Assert.Equal(new[] { "C" }, loaded.Classes.Keys.Cast<string>());
 		}
 
 		[Fact]
 		public void ClassRefusesReservedAndTakenNames()
 		{
 			Tree tree = new Tree("T", false);
-			tree.ModifiedStateChanged += delegate { };
 			Assert.Null(new Class(Tree.NODE_REGISTRY, tree).Name);
 			Assert.Null(new Class("", tree).Name);
 			Class first = new Class("First", tree);
@@ -155,6 +158,59 @@ namespace TreeEditor.Tests
 			Assert.Equal("Second", second.Name);
 			second.Name = "Third";
 			Assert.Equal("Third", second.Name);
+		}
+
+		[Fact]
+		public void ClassAndColumnChangesKeepTablesAndKeysInStep()
+		{
+			Tree tree = new Tree("T", false);
+			Class first = new Class("First", tree);
+			first.Add();
+			tree.Classes.Add("First", first);
+			first.Name = "Second";
+			first.Name = "Third";
+			first.Update();
+			Assert.Equal(new[] { "Third" }, tree.Classes.Keys.Cast<string>());
+
+			Column column = new Column("Y", first);
+			column.Name = "Z";
+			column.Add();
+			Assert.NotNull(tree.Data.Tables["Third"].Columns["Z"]);
+			Assert.True(column.Remove());
+
+			column = new Column("Kept", first);
+			column.Add();
+			Class broken = new Class("Broken", tree);
+			broken.Columns.Add("Kept", column);
+			Assert.False(broken.Add());
+			Assert.Null(tree.Data.Tables["Broken"]);
+
+			first.Name = "Gone";
+			Assert.True(first.Remove(false));
+			Assert.Null(tree.Data.Tables["Third"]);
+			Assert.Empty(tree.Classes);
+		}
+
+		[Fact]
+		public void NodesAtTopLevelAndBeforeAddKeepTheirRows()
+		{
+			Tree tree = new Tree("T", false);
+			Class age = new Class("Age", tree);
+			age.Add();
+			new Column("Age", age).Add();
+			Class weight = new Class("Weight", tree);
+			weight.Add();
+			new Column("Weight", weight).Add();
+
+			Node node = new Node(tree, "A", tree.Root.Id, age);
+			node.ParentClass = weight;
+			Assert.True(node.Add());
+			Assert.Single(tree.Data.Tables["Weight"].Rows);
+
+			Assert.True(node.Move(0));
+			Assert.Equal("/" + node.Id, tree.Data.Tables[Tree.NODE_REGISTRY].Rows.Find(node.Id)["path"]);
+			Assert.Equal(1u, tree.Root.Delete());
+			Assert.Null(tree.Data.Tables[Tree.NODE_REGISTRY].Rows.Find(tree.Root.Id));
 		}
 	}
 }
