@@ -193,11 +193,11 @@ namespace TreeEditor
         {
             if(id != 0) {
                 // Nodes are handled first; with withNodes false they are reassigned to cid 0 and
-                // their change accepted at once.
+                // their change accepted at once, and so is the root (pid 0), which is never deleted.
                 DataRow[] sources = data.Tables["te__nodes"].Select("cid=" + id);
 
                 for(int i = 0; i < sources.Length; ++ i) {
-                    if(withNodes) {
+                    if(withNodes && uint.Parse(sources[i]["pid"].ToString()) > 0) {
                         // A node whose load yields id 0 is skipped rather than deleted.
                         Node node = new Node(tree, uint.Parse(sources[i]["id"].ToString()));
                         if(node.Id != 0) {

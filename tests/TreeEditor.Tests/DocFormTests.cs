@@ -328,6 +328,7 @@ namespace TreeEditor.Tests
 			TreeNode a = Ui.AddChild(doc, Ui.View(doc).Nodes[0], "A");
 			Ui.AddChild(doc, Ui.View(doc).Nodes[0], "B");
 			Ui.SetClass(doc, a, "New class");
+			Ui.SetClass(doc, Ui.View(doc).Nodes[0], "New class");
 			Ui.Tab(doc, 0);
 			Ui.Answering(form =>
 			{
@@ -336,6 +337,7 @@ namespace TreeEditor.Tests
 			}, () => Ui.Click(doc, "classDel"));
 			Assert.Equal(new[] { "B" }, Ui.View(doc).Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 			Assert.Empty(Ui.TreeOf(doc).Classes);
+			Assert.Equal(0u, Ui.Row(doc, Ui.View(doc).Nodes[0])["cid"]);
 			AssertInStep(doc);
 		}
 
