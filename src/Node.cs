@@ -454,7 +454,7 @@ namespace TreeEditor
 			// Recalculates path; a top-level node gets depth 0 and its own id, as Add gives it.
 			Node parent  = Parent ;
 			depth= (parent == null) ? 0 : parent.Depth + 1 ;   
-			path =  ((parent == null) ? "" : parent.Path) + "/" + id.ToString() ;  
+			path =  ((parent == null) ? "" : parent.Path) + PATH_DELIMITER + id.ToString() ;  
 			bool val = Update() ; 
 			// Recalculates children's paths.
 			Node[] children = Children ; 

@@ -105,7 +105,7 @@ namespace TreeEditor
             if (this.Init() == true) {
                 // The root name depends only on this flag here, while Clear decides it from
                 // Culture.
-                string rootName = (cultureRussian) ? "Корень" : Tree.ROOT_NAME;
+                string rootName = (cultureRussian) ? Tree.ROOT_NAME_RU : Tree.ROOT_NAME;
                 this.root = new Node(this, rootName);
                 root.Add();
             }
@@ -341,7 +341,7 @@ namespace TreeEditor
             this.Init();
             // Only the culture "ru" gives the Russian root name; any other value, including null,
             // gives the English one.
-            string rootName = (this.culture == "ru") ? "Корень" : Tree.ROOT_NAME;
+            string rootName = (this.culture == "ru") ? Tree.ROOT_NAME_RU : Tree.ROOT_NAME;
             root = new Node(this, rootName);
             root.Add();
             // Unlike Load, Clear marks the tree as changed, since the empty tree is not on disk.
