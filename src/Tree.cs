@@ -261,7 +261,6 @@ namespace TreeEditor
 
         public bool Load(string fileName)
         {
-            bool result = false;
             if (File.Exists(fileName) == false) return false;
             this.fileName = fileName;
             // Takes the text after the last dot and uppercases it, so "data.tree" gives "TREE". A
@@ -279,7 +278,6 @@ namespace TreeEditor
                 // The tree name is taken from the DataSet name stored in the file, which the Name
                 // setter keeps in step.
                 name = data.DataSetName;
-                result = true;
 
                 // Ids start at 1, so a parent id of 0 matches no node and marks the root. Loading
                 // expects at least one such row.
@@ -299,7 +297,7 @@ namespace TreeEditor
                 // Sets the field rather than the property, so no ModifiedStateChanged handler runs
                 // for a freshly loaded file.
                 modified = false;
-                return result;
+                return true;
             } else {
                 return false;
             }
@@ -313,7 +311,6 @@ namespace TreeEditor
 
         public bool SaveAs(string fileName)
         {
-            bool result = false;
             string fileType = fileName.Substring(fileName.LastIndexOf(".") + 1,
               fileName.Length - fileName.LastIndexOf(".") - 1).ToUpper();
 
@@ -323,10 +320,9 @@ namespace TreeEditor
                 // pending row states.
                 data.AcceptChanges();
                 data.WriteXml(fileName, XmlWriteMode.WriteSchema);
-                result = true;
                 // Goes through the property so subscribers learn the tree is saved.
                 this.Modified = false;
-                return result;
+                return true;
             } else {
                 return false;
             }
