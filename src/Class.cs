@@ -74,11 +74,11 @@ namespace TreeEditor
             data      = tree.Data;
             renamed   = false;
 
-            DataRow[] staffInfo = data.Tables["te__classes"].Select("id = " + id);
+            DataRow[] classRows = data.Tables["te__classes"].Select("id = " + id);
             // Any count other than exactly one row leaves name and columns null.
-            if(staffInfo.Length == 1) {
+            if(classRows.Length == 1) {
                 this.id   = id;
-                this.name = staffInfo[0]["name"].ToString();
+                this.name = classRows[0]["name"].ToString();
                 this.columns   = new SortedList();
 
                 // Skips column 0, the te__nid key, as the other constructor does.

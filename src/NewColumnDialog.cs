@@ -661,18 +661,18 @@ namespace TreeEditor
 			System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(@"^[\w_\ \-]+$");
 			if (r.IsMatch(colNameBox.Text))
 			{
-				bool badInput = false;
+				bool foundDuplicate = false;
 				// ParentClass must be set before this runs, or cls is null here. Names are
 				// compared exactly, so "Id" and "id" count as different.
 				for (int i = 0; i < cls.Columns.Count; ++i)
 				{
 					if (((Column)cls.Columns.GetByIndex(i)).Name == colNameBox.Text)
 					{
-						badInput = true;
+						foundDuplicate = true;
 						break;
 					}
 				}
-				if (badInput == true)
+				if (foundDuplicate == true)
 				{
 					// Any culture other than "ru", including an unset one, gets English text.
 					if (culture == "ru")
@@ -717,8 +717,8 @@ namespace TreeEditor
 				// Ten digits can exceed Int32.MaxValue, so the text is parsed as a long before the
 				// range check. For example, "2147483648" passes the regex but is one over the
 				// limit. Empty text counts as 0.
-				long temp = colLengthBox.Text.Length > 0 ? long.Parse(colLengthBox.Text) : 0;
-				if (temp > Int32.MaxValue)
+				long fSize = colLengthBox.Text.Length > 0 ? long.Parse(colLengthBox.Text) : 0;
+				if (fSize > Int32.MaxValue)
 				{
 					if (culture == "ru")
 					{

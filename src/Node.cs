@@ -228,9 +228,9 @@ namespace TreeEditor
 				}else if (id > 0 && cid > 0 && value == null){
 					// delete current class data.
 					fields = null ; 
-					DataRow[] d = data.Tables [parentClass.Name].Select ("te__nid=" + id.ToString()) ; 
-					if (d.Length == 1){
-						d [0].Delete() ; 
+					DataRow[] classdata = data.Tables [parentClass.Name].Select ("te__nid=" + id.ToString()) ; 
+					if (classdata.Length == 1){
+						classdata [0].Delete() ; 
 					}
 					data.AcceptChanges();
 				}
@@ -497,18 +497,18 @@ namespace TreeEditor
 		*/
 		private bool RecalcIndeces (uint startNodeId, ref uint index){
 			bool val = true ; 
-			DataRow[] dataset = data.Tables ["te__nodes"].Select ("id=" + startNodeId.ToString()) ;
+			DataRow[] rows = data.Tables ["te__nodes"].Select ("id=" + startNodeId.ToString()) ;
 			DataRow crt ;
-			if (dataset.Length == 1){
-				crt = dataset [0] ; 
+			if (rows.Length == 1){
+				crt = rows [0] ; 
 			} else {
 				return false ;  
 			}
 			crt ["left"] = index ;
 			index ++ ;
-			dataset = data.Tables ["te__nodes"].Select ("pid=" + crt ["id"].ToString()) ; 
-			for (uint i = 0 ;i < dataset.Length ; i++){
-				val = val && RecalcIndeces (uint.Parse (dataset[i] ["id"].ToString()), ref index) ; 
+			rows = data.Tables ["te__nodes"].Select ("pid=" + crt ["id"].ToString()) ; 
+			for (uint i = 0 ;i < rows.Length ; i++){
+				val = val && RecalcIndeces (uint.Parse (rows[i] ["id"].ToString()), ref index) ; 
 			}
 			crt ["right"] = index ; 
 			index ++ ;
