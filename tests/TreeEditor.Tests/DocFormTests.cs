@@ -8,7 +8,7 @@ using Xunit;
 namespace TreeEditor.Tests
 {
 	/// <summary>
-	/// The document window's jobs, through its controls and handlers as a user drives them.
+	/// What the document window does, through its controls and handlers as a user drives them.
 	/// </summary>
 	public class DocFormTests
 	{

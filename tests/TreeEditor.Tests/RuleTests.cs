@@ -9,7 +9,7 @@ using Xunit;
 namespace TreeEditor.Tests
 {
 	/// <summary>
-	/// The checks that the jobs rest on: names, numbers, the new column's OK, the file
+	/// The checks that the editing rests on: names, numbers, the new column's OK, the file
 	/// extension and the reserved class names.
 	/// </summary>
 	public class RuleTests
